@@ -105,6 +105,7 @@ namespace WindowsGame1
         public Game1()
         {
             graphics = new GraphicsDeviceManager(this);
+            graphics.PreferredBackBufferHeight = 600;
             Content.RootDirectory = "Content";
             IsMouseVisible = true;
             // Every coin slot starts at 1. Draw picks the nogold texture for a non-zero slot and
