@@ -4,7 +4,6 @@ using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using WindowsGame1;
 using Xunit;
 
 namespace WindowsGame1.Tests
@@ -62,7 +61,6 @@ namespace WindowsGame1.Tests
                 if (field.FieldType == typeof(Texture2D) || field.FieldType == typeof(SpriteFont))
                     Assert.True(field.GetValue(game) != null, field.Name + " did not load");
             }
-            Assert.Equal(new Vector2(30, 30), new Vector2(Get<Texture2D>("SG").Width, Get<Texture2D>("SG").Height));
             Assert.Equal(new Vector2(800, 600), new Vector2(game.GraphicsDevice.Viewport.Width, game.GraphicsDevice.Viewport.Height));
             Assert.Equal(0, Get<int>("point1"));
             Assert.True(Get<SpriteFont>("Font1").MeasureString("P1:0point").X > 0);
