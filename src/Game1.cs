@@ -247,8 +247,8 @@ namespace WindowsGame1
             // only bounces, and the coin is picked up on a later frame if the overlap is still
             // there.
             touchSprite.Use();
-            // The two side walls are tested in their own chain, so a wall hit and a maze-brick hit
-            // in the same frame both negate the velocity, and the two negations cancel out.
+            // The two side walls head the same chain, so a wall hit and a maze-brick hit in the
+            // same frame negate the velocity only once.
             if (touchSprite.Collides(LBB1x20))
 
                 touchSprite.SGvelocity = -touchSprite.SGvelocity;
@@ -256,7 +256,7 @@ namespace WindowsGame1
 
             else if (touchSprite.Collides(RBB1x20)) touchSprite.SGvelocity = -touchSprite.SGvelocity;
 
-            if (touchSprite.Collides(BB3x2_1))
+            else if (touchSprite.Collides(BB3x2_1))
             {
                 touchSprite.SGvelocity = -touchSprite.SGvelocity;
             }

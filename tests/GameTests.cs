@@ -93,6 +93,11 @@ namespace WindowsGame1.Tests
             Assert.Equal(new Vector2(-2, -2), Character.SGvelocity);
             Step(Keys.Left);
             Assert.Equal(new Vector2(31, 70), Character.SGposition);
+
+            // Touching the wall and that brick in one frame turns it back once, not twice.
+            Character.SGvelocity = new Vector2(2, 2);
+            StepFrom(29, 64, Keys.Up);
+            Assert.Equal(new Vector2(-2, -2), Character.SGvelocity);
         }
 
         [Fact]
