@@ -108,8 +108,8 @@ namespace WindowsGame1
             graphics.PreferredBackBufferHeight = 600;
             Content.RootDirectory = "Content";
             IsMouseVisible = true;
-            // Every coin slot starts at 1. Draw picks the nogold texture for a non-zero slot and
-            // the coin texture for a zero slot.
+            // Every coin slot starts at 1, a coin still in place. Draw picks the coin texture for a
+            // non-zero slot and the nogold texture for a zero slot, which a collected coin leaves.
             for (int i = 0; i < 20; i++)
             {
                 t[i] = 1;
@@ -667,66 +667,66 @@ namespace WindowsGame1
             position = new Vector2(594, 63);
             spriteBatch.Draw(B1x6, position, Color.Plum);
 
-            // Each coin spot shows the coin texture when its t slot is 0, otherwise the nogold
-            // texture. The colour argument only tints the coin texture.
+            // Each coin spot shows the coin texture while its t slot is non-zero, otherwise the
+            // nogold texture. The colour argument only tints the coin texture.
             position = new Vector2(132, 450);
 
-            if (t[1] == 0)
+            if (t[1] != 0)
                 spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(35, 325);
-            if (t[2] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[2] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(30, 450);
-            if (t[3] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[3] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(200, 20);
-            if (t[4] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[4] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(140, 260);
-            if (t[5] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[5] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(270, 270);
-            if (t[6] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[6] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(500, 100);
-            if (t[7] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[7] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(475, 228);
-            if (t[8] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[8] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(650, 100);
-            if (t[9] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[9] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(620, 335);
-            if (t[10] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[10] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(735, 250);
-            if (t[11] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[11] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(633, 435);
-            if (t[12] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[12] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(275, 500);
-            if (t[13] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[13] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(475, 500);
-            if (t[14] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[14] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(360, 380);
-            if (t[15] == 0) spriteBatch.Draw(golden, position, Color.White);
+            if (t[15] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(240, 180);
-            if (t[16] == 0) spriteBatch.Draw(golden, position, Color.Red);
+            if (t[16] != 0) spriteBatch.Draw(golden, position, Color.Red);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(550, 280);
-            if (t[17] == 0) spriteBatch.Draw(golden, position, Color.Red);
+            if (t[17] != 0) spriteBatch.Draw(golden, position, Color.Red);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(346, 540);
-            if (t[18] == 0) spriteBatch.Draw(golden, position, Color.Red);
+            if (t[18] != 0) spriteBatch.Draw(golden, position, Color.Red);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(360, 300);
-            if (t[19] == 0) spriteBatch.Draw(golden, position, Color.PaleVioletRed);
+            if (t[19] != 0) spriteBatch.Draw(golden, position, Color.PaleVioletRed);
             else { spriteBatch.Draw(NG, position, Color.White); }
             // The character is drawn at the position kept by its SpriteClass object, and SG1_state
             // selects which texture is used.

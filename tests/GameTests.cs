@@ -53,6 +53,22 @@ namespace WindowsGame1.Tests
             return Character.SGposition;
         }
 
+        /// <summary>The colour that one Draw leaves at this point of the window.</summary>
+        Color DrawnAt(int x, int y)
+        {
+            typeof(Game1).GetMethod("Draw", Private).Invoke(game, new object[] { new GameTime() });
+            Color[] pixel = new Color[1];
+            game.GraphicsDevice.GetBackBufferData(new Rectangle(x, y, 1, 1), pixel, 0, 1);
+            return pixel[0];
+        }
+
+        Color ColourOf(string texture)
+        {
+            Color[] pixel = new Color[1];
+            Get<Texture2D>(texture).GetData(0, new Rectangle(0, 0, 1, 1), pixel, 0, 1);
+            return pixel[0];
+        }
+
         [Fact]
         public void StartLoadsContentInAn800x600WindowWithNoScore()
         {
@@ -103,9 +119,11 @@ namespace WindowsGame1.Tests
         [Fact]
         public void ACoinScoresFiftyOnce()
         {
-            // Coin G1 sits at (132, 450).
+            // Coin G1 sits at (132, 450): its spot shows a coin until it is picked up.
+            Assert.Equal(ColourOf("golden"), DrawnAt(140, 470));
             StepFrom(132, 421, Keys.Down);
             Assert.Equal(50, Get<int>("point1"));
+            Assert.Equal(ColourOf("NG"), DrawnAt(140, 470));
             Assert.Equal(0, Get<int[]>("t")[1]);
             Assert.Equal(new Vector2(2000, 2000), Get<SpriteClass>("G1").SGposition);
             StepFrom(132, 421, Keys.Down);
