@@ -588,7 +588,7 @@ namespace WindowsGame1
                     new Rectangle(x - FBar.Width / 2, y - FBar.Height / 2, FBar.Width, 22),
                     new Rectangle(0, 45, FBar.Width, 44), Color.Gray);
                 spriteBatchf.Draw(FBar,
-                new Rectangle(x - FBar.Width / 2, y - FBar.Height / 2, (int)(FBar.Width * ((double)point1 / (double)100)), 22),
+                new Rectangle(x - FBar.Width / 2, y - FBar.Height / 2, (int)(FBar.Width * ((double)point1 / (double)500)), 22),
                 new Rectangle(0, 45, FBar.Width, 44), Color.Green);
                 spriteBatchf.Draw(FBar,
                     new Rectangle(x - FBar.Width / 2, y - FBar.Height / 2, FBar.Width, 22),
