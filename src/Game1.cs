@@ -674,7 +674,7 @@ namespace WindowsGame1
             if (t[1] != 0)
                 spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
-            position = new Vector2(35, 325);
+            position = new Vector2(30, 325);
             if (t[2] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(30, 450);
@@ -707,7 +707,7 @@ namespace WindowsGame1
             position = new Vector2(633, 435);
             if (t[12] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
-            position = new Vector2(275, 500);
+            position = new Vector2(270, 500);
             if (t[13] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(475, 500);
@@ -722,7 +722,7 @@ namespace WindowsGame1
             position = new Vector2(550, 280);
             if (t[17] != 0) spriteBatch.Draw(golden, position, Color.Red);
             else { spriteBatch.Draw(NG, position, Color.White); }
-            position = new Vector2(346, 540);
+            position = new Vector2(345, 540);
             if (t[18] != 0) spriteBatch.Draw(golden, position, Color.Red);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(360, 300);
