@@ -226,17 +226,14 @@ namespace WindowsGame1
 
         protected override void Update(GameTime gameTime)
         {
-            GamePadState gamePadState = GamePad.GetState(PlayerIndex.One);
-            GamePadButtons gamePadButtons = gamePadState.Buttons;
             // Back on the first gamepad, or Escape on the keyboard, ends the game. Both are
             // checked every frame before any movement happens.
-            if (gamePadButtons.Back == ButtonState.Pressed)
+            if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed)
             {
                 Exit();
             }
 
-            KeyboardState keyboardState = Keyboard.GetState();
-            if (keyboardState.IsKeyDown(Keys.Escape))
+            if (Keyboard.GetState().IsKeyDown(Keys.Escape))
             {
                 Exit();
             }
