@@ -585,7 +585,7 @@ namespace WindowsGame1
                     new Rectangle(x - FBar.Width / 2, y - FBar.Height / 2, FBar.Width, 22),
                     new Rectangle(0, 45, FBar.Width, 44), Color.Gray);
                 spriteBatchf.Draw(FBar,
-                new Rectangle(x - FBar.Width / 2, y - FBar.Height / 2, (int)(FBar.Width * ((double)point1 / (double)500)), 22),
+                new Rectangle(x - FBar.Width / 2, y - FBar.Height / 2, (int)(FBar.Width * ((double)point1 / 500)), 22),
                 new Rectangle(0, 45, FBar.Width, 44), Color.Green);
                 spriteBatchf.Draw(FBar,
                     new Rectangle(x - FBar.Width / 2, y - FBar.Height / 2, FBar.Width, 22),
@@ -738,7 +738,7 @@ namespace WindowsGame1
             // The fill width scales with point1 out of 1500. For example, 500 points gives a third
             // of the bar width, and the full 950 from all coins gives about 63%.
             spriteBatch1.Draw(pBar,
-                new Rectangle(270 - pBar.Width / 2, 500 - pBar.Height / 2, (int)(pBar.Width * ((double)point1 / (double)1500)), 22),
+                new Rectangle(270 - pBar.Width / 2, 500 - pBar.Height / 2, (int)(pBar.Width * ((double)point1 / 1500)), 22),
                 new Rectangle(0, 45, pBar.Width, 44), Color.Green);
             spriteBatch1.Draw(pBar,
                 new Rectangle(270 - pBar.Width / 2, 500 - pBar.Height / 2, pBar.Width, 22),
