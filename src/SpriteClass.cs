@@ -48,7 +48,6 @@ namespace WindowsGame1
             // and a 64-wide texture limit X to 0 through 736.
             SGposition.X = MathHelper.Clamp(SGposition.X, 0, screenSize.X - SGtexture.Width);
             SGposition.Y = MathHelper.Clamp(SGposition.Y, 0, screenSize.Y - SGtexture.Height);
-            Rectangle box = new Rectangle((int)SGposition.X, (int)SGposition.Y, SGtexture.Width, SGtexture.Height);
         }
 
         public void Use2()
@@ -73,7 +72,6 @@ namespace WindowsGame1
             }
             SGposition.X = MathHelper.Clamp(SGposition.X, 0, screenSize.X - SGtexture.Width);
             SGposition.Y = MathHelper.Clamp(SGposition.Y, 0, screenSize.Y - SGtexture.Height);
-            Rectangle box = new Rectangle((int)SGposition.X, (int)SGposition.Y, SGtexture.Width, SGtexture.Height);
         }
 
         public bool Collides(SpriteClass other)
