@@ -132,7 +132,7 @@ namespace WindowsGame1
 
             // This registers the main batch as a service so other components can fetch it from
             // Game.Services by type.
-            base.Services.AddService(typeof(SpriteBatch), spriteBatch);
+            Services.AddService(typeof(SpriteBatch), spriteBatch);
             pBar = Content.Load<Texture2D>("Bar");
             FBar = Content.Load<Texture2D>("FBar");
             Font1 = Content.Load<SpriteFont>("Courier New");
