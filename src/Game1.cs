@@ -543,7 +543,7 @@ namespace WindowsGame1
             // Once velocity is zero, later negations keep it at zero and the character stays put.
             if (total >= 500)
             {
-                touchSprite.SGvelocity = new Vector2(0, 0);
+                touchSprite.SGvelocity = Vector2.Zero;
             }
             base.Update(gameTime);
 
