@@ -597,8 +597,7 @@ namespace WindowsGame1
             // The rectangles drawn below are only the picture. Collisions come from the
             // SpriteClass objects built in LoadContent.
             spriteBatch.Begin();
-            Vector2 position;
-            position = new Vector2(0, 0);
+            Vector2 position = new Vector2(0, 0);
 
             spriteBatch.Draw(B1x20, position, Color.Red);
 
