@@ -89,7 +89,7 @@ namespace WindowsGame1
         /// Slots 1 to 19 map to coins G1 to G19; slots 0 and 20 are not read. Slot 20 is never set
         /// by the constructor loop, so it stays 0.
         /// </summary>
-        int[] t = new int[21];
+        int[] coinInPlace = new int[21];
         /// <summary>
         /// A value of 1 draws the character with the nogold texture instead of the monster texture.
         /// </summary>
@@ -112,7 +112,7 @@ namespace WindowsGame1
             // non-zero slot and the nogold texture for a zero slot, which a collected coin leaves.
             for (int i = 0; i < 20; i++)
             {
-                t[i] = 1;
+                coinInPlace[i] = 1;
             }
         }
 
@@ -375,9 +375,9 @@ namespace WindowsGame1
                 // object stays non-null and this chain can keep calling Collides on it every
                 // frame.
                 G1.SGposition = new Vector2(2000, 2000);
-                // Each coin owns the t slot with its own number (1 to 19). Draw reads these slots
-                // to pick the texture for that coin's spot.
-                t[1] = 0;
+                // Each coin owns the coinInPlace slot with its own number (1 to 19). Draw reads
+                // these slots to pick the texture for that coin's spot.
+                coinInPlace[1] = 0;
                 // play1_score and total both rise by the same 50, so they stay equal. With 19
                 // coins the most is 950, and the 500 win threshold is reached on the tenth coin.
                 play1_score += 50;
@@ -389,7 +389,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G2))
             {
                 G2.SGposition = new Vector2(2000, 2000);
-                t[2] = 0;
+                coinInPlace[2] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -397,7 +397,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G3))
             {
                 G3.SGposition = new Vector2(2000, 2000);
-                t[3] = 0;
+                coinInPlace[3] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -405,7 +405,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G4))
             {
                 G4.SGposition = new Vector2(2000, 2000);
-                t[4] = 0;
+                coinInPlace[4] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -413,7 +413,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G5))
             {
                 G5.SGposition = new Vector2(2000, 2000);
-                t[5] = 0;
+                coinInPlace[5] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -421,7 +421,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G6))
             {
                 G6.SGposition = new Vector2(2000, 2000);
-                t[6] = 0;
+                coinInPlace[6] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -429,7 +429,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G7))
             {
                 G7.SGposition = new Vector2(2000, 2000);
-                t[7] = 0;
+                coinInPlace[7] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -437,7 +437,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G8))
             {
                 G8.SGposition = new Vector2(2000, 2000);
-                t[8] = 0;
+                coinInPlace[8] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -445,7 +445,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G9))
             {
                 G9.SGposition = new Vector2(2000, 2000);
-                t[9] = 0;
+                coinInPlace[9] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -453,7 +453,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G10))
             {
                 G10.SGposition = new Vector2(2000, 2000);
-                t[10] = 0;
+                coinInPlace[10] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -461,7 +461,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G11))
             {
                 G11.SGposition = new Vector2(2000, 2000);
-                t[11] = 0;
+                coinInPlace[11] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -469,7 +469,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G12))
             {
                 G12.SGposition = new Vector2(2000, 2000);
-                t[12] = 0;
+                coinInPlace[12] = 0;
                 play1_score += 50;
                 total += 50;
 
@@ -478,7 +478,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G13))
             {
                 G13.SGposition = new Vector2(2000, 2000);
-                t[13] = 0;
+                coinInPlace[13] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -486,7 +486,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G14))
             {
                 G14.SGposition = new Vector2(2000, 2000);
-                t[14] = 0;
+                coinInPlace[14] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -494,7 +494,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G15))
             {
                 G15.SGposition = new Vector2(2000, 2000);
-                t[15] = 0;
+                coinInPlace[15] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -502,7 +502,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G16))
             {
                 G16.SGposition = new Vector2(2000, 2000);
-                t[16] = 0;
+                coinInPlace[16] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -510,7 +510,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G17))
             {
                 G17.SGposition = new Vector2(2000, 2000);
-                t[17] = 0;
+                coinInPlace[17] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -518,7 +518,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G18))
             {
                 G18.SGposition = new Vector2(2000, 2000);
-                t[18] = 0;
+                coinInPlace[18] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -526,7 +526,7 @@ namespace WindowsGame1
             else if (touchSprite.Collides(G19))
             {
                 G19.SGposition = new Vector2(2000, 2000);
-                t[19] = 0;
+                coinInPlace[19] = 0;
                 play1_score += 50;
                 total += 50;
                 point1 = play1_score;
@@ -663,66 +663,66 @@ namespace WindowsGame1
             position = new Vector2(594, 63);
             spriteBatch.Draw(B1x6, position, Color.Plum);
 
-            // Each coin spot shows the coin texture while its t slot is non-zero, otherwise the
-            // nogold texture. The colour argument only tints the coin texture.
+            // Each coin spot shows the coin texture while its coinInPlace slot is non-zero,
+            // otherwise the nogold texture. The colour argument only tints the coin texture.
             position = new Vector2(132, 450);
 
-            if (t[1] != 0)
+            if (coinInPlace[1] != 0)
                 spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(30, 325);
-            if (t[2] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[2] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(30, 450);
-            if (t[3] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[3] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(200, 20);
-            if (t[4] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[4] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(140, 260);
-            if (t[5] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[5] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(270, 270);
-            if (t[6] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[6] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(500, 100);
-            if (t[7] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[7] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(475, 228);
-            if (t[8] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[8] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(650, 100);
-            if (t[9] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[9] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(620, 335);
-            if (t[10] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[10] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(735, 250);
-            if (t[11] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[11] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(633, 435);
-            if (t[12] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[12] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(270, 500);
-            if (t[13] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[13] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(475, 500);
-            if (t[14] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[14] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(360, 380);
-            if (t[15] != 0) spriteBatch.Draw(golden, position, Color.White);
+            if (coinInPlace[15] != 0) spriteBatch.Draw(golden, position, Color.White);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(240, 180);
-            if (t[16] != 0) spriteBatch.Draw(golden, position, Color.Red);
+            if (coinInPlace[16] != 0) spriteBatch.Draw(golden, position, Color.Red);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(550, 280);
-            if (t[17] != 0) spriteBatch.Draw(golden, position, Color.Red);
+            if (coinInPlace[17] != 0) spriteBatch.Draw(golden, position, Color.Red);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(345, 540);
-            if (t[18] != 0) spriteBatch.Draw(golden, position, Color.Red);
+            if (coinInPlace[18] != 0) spriteBatch.Draw(golden, position, Color.Red);
             else { spriteBatch.Draw(NG, position, Color.White); }
             position = new Vector2(360, 300);
-            if (t[19] != 0) spriteBatch.Draw(golden, position, Color.PaleVioletRed);
+            if (coinInPlace[19] != 0) spriteBatch.Draw(golden, position, Color.PaleVioletRed);
             else { spriteBatch.Draw(NG, position, Color.White); }
             // The character is drawn at the position kept by its SpriteClass object, and SG1_state
             // selects which texture is used.

@@ -124,7 +124,7 @@ namespace WindowsGame1.Tests
             StepFrom(132, 421, Keys.Down);
             Assert.Equal(50, Get<int>("point1"));
             Assert.Equal(ColourOf("NG"), DrawnAt(140, 470));
-            Assert.Equal(0, Get<int[]>("t")[1]);
+            Assert.Equal(0, Get<int[]>("coinInPlace")[1]);
             Assert.Equal(new Vector2(2000, 2000), Get<SpriteClass>("G1").SGposition);
             StepFrom(132, 421, Keys.Down);
             Assert.Equal(50, Get<int>("point1"));
@@ -174,7 +174,7 @@ namespace WindowsGame1.Tests
             StepFrom(140, 275);
             Assert.Equal(new Vector2(-2, -2), Character.SGvelocity);
             Assert.Equal(0, Get<int>("point1"));
-            Assert.Equal(1, Get<int[]>("t")[5]);
+            Assert.Equal(1, Get<int[]>("coinInPlace")[5]);
         }
     }
 }
